@@ -1,0 +1,8 @@
+using SyncLib.Replica;
+
+namespace BelnoZo.Business.Actions
+{
+	public class ClientActions : IFileSystemActions
+	{
+	}
+}
