@@ -59,10 +59,7 @@ namespace BelnoZo.macOS
             // The context is opened and disposed at once; only creating it against SQLite matters
             // here, and no queries are run.
             using (var context = container.Resolve<IArchiveContext>(
-                new ParameterOverrides
-                {
-                    {"databaseInfo", new SqliteInfo() }
-                }))
+                new ParameterOverride("databaseInfo", new SqliteInfo())))
             {
              
             }
