@@ -21,7 +21,7 @@ public class StartTest
 		AccountFactory.getInstance().logOn("alice", workspaceId);
 		AccountFactory.getInstance().logOn("carol", Guid.NewGuid());
 		AccountFactory.getInstance().logOn("bob", workspaceId);
-		var factory = SynclibContainer.Get().Resolve<IArchiveDataFactory>(new ParameterOverride("nmsa", "BelnoZo"), new ParameterOverride("wsId", workspaceId));
+		var factory = SynclibContainer.Get().Resolve<IArchiveDataFactory>(new ParameterOverride("loggerName", "BelnoZo"), new ParameterOverride("wsId", workspaceId));
 		Assert.Equal(new[] { "alice", "bob" }, factory.GetAccounts());
 		Assert.Equal("BelnoZo", factory.GetLog().Logger.Name);
 	}

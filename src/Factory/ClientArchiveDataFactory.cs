@@ -10,13 +10,13 @@ namespace BelnoZo.Factory
     public class ClientArchiveDataFactory : IArchiveDataFactory
     {
         private readonly Guid _workspaceId;
-	    private string _nmsa = "";
-		    
-		public ClientArchiveDataFactory(string nmsa, Guid wsId)
- 		{
- 			_nmsa =nmsa;
-	     	_workspaceId = wsId;
-		}
+        private string _loggerName = "";
+
+        public ClientArchiveDataFactory(string loggerName, Guid wsId)
+        {
+            _loggerName = loggerName;
+            _workspaceId = wsId;
+        }
 
         /// <summary>
         /// Accounts are limited to the workspace given at construction, so each factory only sees
@@ -29,7 +29,7 @@ namespace BelnoZo.Factory
 
 	    public ILog GetLog()
 	    {
-	        return SyncLog.GetLogger(_nmsa);
+	        return SyncLog.GetLogger(_loggerName);
         }
     }
 }

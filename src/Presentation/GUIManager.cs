@@ -14,7 +14,7 @@ namespace BelnoZo.Presentation
 		{
 			var workspaceId = Guid.NewGuid();
 			var factory = SynclibContainer.Get().Resolve<IArchiveDataFactory>(
-				new ParameterOverride("nmsa", "BelnoZo"), new ParameterOverride("wsId", workspaceId));
+				new ParameterOverride("loggerName", "BelnoZo"), new ParameterOverride("wsId", workspaceId));
 			var name = new TextBox { Dock = DockStyle.Top };
 			var logOn = new Button { Text = "Log on", Dock = DockStyle.Top };
 			var accounts = new ListBox { Dock = DockStyle.Fill };
