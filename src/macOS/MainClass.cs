@@ -28,8 +28,7 @@ namespace BelnoZo.macOS
 		    string allUsers = Path.GetDirectoryName(exeLocation);
             if (!string.IsNullOrEmpty(allUsers))
 		    {
-		        string allUsersStr = string.Format("Program.cs Main: Changing Current Working Directory To: {0}", allUsers);
-                Console.WriteLine(allUsersStr);
+                Console.WriteLine("Program.cs Main: Changing Current Working Directory To: {0}", allUsers);
                 // Relative paths resolve from the program's own folder after this, so later
                 // relative file opens do not depend on where the program was launched from.
                 Directory.SetCurrentDirectory(allUsers);
